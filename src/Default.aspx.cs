@@ -33,16 +33,16 @@ namespace iTextSharpProject
 
                 //Create font styles
                 Font titleFont = FontFactory.GetFont("Helvetica", 14, Font.BOLD, new BaseColor(0, 179, 212));
-                Font normalFont = FontFactory.GetFont("Helvetica", 9, Font.NORMAL, BaseColor.BLACK);
+                Font normalFont = FontFactory.GetFont("Helvetica", 9, Font.NORMAL, BaseColor.Black);
                 
                 //Add title
-                Paragraph headerTitle = new Paragraph("This PDF-document was created using iTextSharp!");
+                Paragraph headerTitle = new Paragraph("This PDF-document was created using iTextSharp!", titleFont);
                 headerTitle.Font = titleFont;
                 headerTitle.IndentationLeft = 50;
                 doc.Add(headerTitle);
 
                 //Add line breake
-                iTextSharp.text.pdf.draw.LineSeparator line = new iTextSharp.text.pdf.draw.LineSeparator(1f, 100f, BaseColor.BLACK, Element.ALIGN_CENTER, -1f);
+                iTextSharp.text.pdf.draw.LineSeparator line = new iTextSharp.text.pdf.draw.LineSeparator(1f, 100f, BaseColor.Black, Element.ALIGN_CENTER, -1f);
                 doc.Add(new Chunk(line));
                 
                 //Add lists items
@@ -52,7 +52,7 @@ namespace iTextSharpProject
                 list.IndentationLeft = 15f;
                 foreach (var value in lstValue)
                 {
-                    list.Add(new ListItem(value, normalFont));
+                    list.Add(new iTextSharp.text.ListItem(value, normalFont));
                 }
                 doc.Add(list);
 
