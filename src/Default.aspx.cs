@@ -88,7 +88,9 @@ namespace iTextSharpProject
                 memoryStream.Close();
 
                 //Display PDF-file
-                System.Diagnostics.Process.Start(pdfFilePath);
+                Response.ContentType = "application/pdf";
+                Response.TransmitFile(pdfFilePath);
+                Response.End();
             }
             catch (Exception)
             {
