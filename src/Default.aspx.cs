@@ -62,8 +62,9 @@ namespace iTextSharpProject
 
                 //Create Page Numbering
                 Document newDoc = new Document();
+                FileStream fileStream = new FileStream(pdfFilePath, FileMode.Create);
                 PdfCopy pdfCopy = new iTextSharp.text.pdf.PdfCopy(
-                newDoc, new FileStream(pdfFilePath, FileMode.Create));
+                newDoc, fileStream);
                 pdfCopy.SetPageSize(PageSize.A4.Rotate());
                 newDoc.Open();
                 PdfReader reader = new PdfReader(memoryStream.ToArray());
@@ -83,6 +84,7 @@ namespace iTextSharpProject
                     pdfCopy.AddPage(pdfImportedPage);
                 }
                 newDoc.Close();
+                fileStream.Close();
                 reader.Close();
                 memoryStream.Flush();
                 memoryStream.Close();
@@ -90,7 +92,8 @@ namespace iTextSharpProject
                 //Display PDF-file
                 Response.ContentType = "application/pdf";
                 Response.TransmitFile(pdfFilePath);
-                Response.End();
+                Response.Flush();
+                Response.SuppressContent = true;
             }
             catch (Exception)
             {
